@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -168,6 +169,22 @@ namespace Gerenciador.Tests
             Assert.False(Controle("button1").Enabled);
             Esperar(() => Controle("button1").Enabled);
             Assert.Equal(instaladores.Concat(new[] { "PJeOffice.exe" }), Instalados());
+        }
+
+        [Fact]
+        public void Links_RodamOInstaladorDeCadaComponente()
+        {
+            Abrir();
+            Avancar();
+            string[] instaladores = File.ReadAllLines(Path.Combine(pastaDrivers, "lista.txt"))[1].Split(';');
+            var clicar = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 1; i <= instaladores.Length; i++)
+            {
+                var link = (LinkLabel)Controle("lnk0" + i);
+                clicar.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+            }
+            Esperar(() => Instalados().Length == instaladores.Length);
+            Assert.Equal(instaladores.OrderBy(n => n), Instalados().OrderBy(n => n));
         }
 
         [Fact]

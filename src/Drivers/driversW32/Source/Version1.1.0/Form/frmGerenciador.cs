@@ -223,27 +223,27 @@ namespace Gerenciador
 
         private void lnk01_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            
+            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
 
         private void lnk02_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            
+            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
 
         private void lnk03_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-           
+            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
 
         private void lnk04_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-           
+            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
 
         private void lnk05_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-           
+            System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
         }
         Process p1, p2, p3, p4, p5;
         Process pAtivo;
