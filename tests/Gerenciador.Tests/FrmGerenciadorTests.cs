@@ -79,6 +79,9 @@ namespace Gerenciador.Tests
             return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
         }
 
+        // Line 0 (titles) or 1 (installers) of the package's lista.txt.
+        static string[] Lista(int linha) => File.ReadAllLines(Path.Combine(pastaDrivers, "lista.txt"))[linha].Split(';');
+
         void Avancar()
         {
             Clicar("button2");
@@ -89,12 +92,10 @@ namespace Gerenciador.Tests
         string[] InstalarTodos()
         {
             Avancar();
-            string[] instaladores = File.ReadAllLines(Path.Combine(pastaDrivers, "lista.txt"))[1].Split(';');
+            string[] instaladores = Lista(1);
             for (int i = 1; i <= instaladores.Length; i++)
             {
-                var botao = Controle("btnLnk0" + i);
-                Esperar(() => botao.Enabled);
-                Clicar(botao.Name);
+                Clicar("btnLnk0" + i);
                 Assert.False(Controle("button1").Enabled);
                 if (i < instaladores.Length)
                 {
@@ -127,11 +128,10 @@ namespace Gerenciador.Tests
         {
             Abrir();
             Avancar();
-            string[] lista = File.ReadAllLines(Path.Combine(pastaDrivers, "lista.txt"));
-            Assert.Equal("01. " + lista[0].Split(';')[0], Controle("lnk01").Text);
+            Assert.Equal("01. " + Lista(0)[0], Controle("lnk01").Text);
             Assert.Equal("Instalar componente 01 >>", Controle("btnLnk01").Text);
-            Assert.Equal(folderTmp + @"\drivers" + tipo + @"\" + lista[1].Split(';')[0], Controle("btnLnk01").Tag);
-            Assert.True(File.Exists(Path.Combine(pastaDrivers, lista[1].Split(';')[0])));
+            Assert.Equal(folderTmp + @"\drivers" + tipo + @"\" + Lista(1)[0], Controle("btnLnk01").Tag);
+            Assert.True(File.Exists(Path.Combine(pastaDrivers, Lista(1)[0])));
             Assert.False(Controle("progressBar").Visible);
         }
 
@@ -176,7 +176,7 @@ namespace Gerenciador.Tests
         {
             Abrir();
             Avancar();
-            string[] instaladores = File.ReadAllLines(Path.Combine(pastaDrivers, "lista.txt"))[1].Split(';');
+            string[] instaladores = Lista(1);
             var clicar = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 1; i <= instaladores.Length; i++)
             {
