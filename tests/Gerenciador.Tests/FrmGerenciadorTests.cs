@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -133,6 +134,28 @@ namespace Gerenciador.Tests
             Assert.Equal(folderTmp + @"\drivers" + tipo + @"\" + Lista(1)[0], Controle("btnLnk01").Tag);
             Assert.True(File.Exists(Path.Combine(pastaDrivers, Lista(1)[0])));
             Assert.False(Controle("progressBar").Visible);
+        }
+
+        [Fact]
+        public void DownloadSemRede_AvisaEReabreAvancar()
+        {
+            Abrir();
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+            try
+            {
+                Responder(DialogResult.OK);
+                Clicar("button2");
+                Esperar(() => respondidas.Count > 0);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
+            Assert.Equal(new[] { "Erro ao processar" }, respondidas);
+            Assert.True(Controle("button2").Enabled);
+            Assert.False(Controle("progressBar").Visible);
+            Assert.False(File.Exists(Path.Combine(folderTmp, "drivers.zip")));
         }
 
         [Fact]

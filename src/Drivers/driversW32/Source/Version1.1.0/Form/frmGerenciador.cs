@@ -29,6 +29,16 @@ namespace Gerenciador
         }
         void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                File.Delete(folderTmp + @"\drivers.zip");
+                Cursor.Current = Cursors.Default;
+                button2.Enabled = true;
+                lblMsg.Visible = false;
+                progressBar.Visible = false;
+                MessageBox.Show(e.Error.Message, "Erro ao processar", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             descompacta();
         }
         private void descompacta()
