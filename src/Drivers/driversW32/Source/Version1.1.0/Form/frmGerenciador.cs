@@ -15,7 +15,7 @@ namespace Gerenciador
         private bool bol64bit = Environment.Is64BitOperatingSystem;
         private string ultimoInstalador = "";
         private string ultimoProcesso = "";
-        private string drivresTipo;
+        private string driversTipo;
 
         public frmGerenciador()
         {
@@ -46,7 +46,7 @@ namespace Gerenciador
             lblMsg.Text = "Descompactando arquivos...";
             Application.DoEvents();
             string local = folderTmp + @"\drivers.zip";
-            string local2 = folderTmp + @"\drivers" + drivresTipo;
+            string local2 = folderTmp + @"\drivers" + driversTipo;
             if (Directory.Exists(local2))
             {
                 Directory.Delete(local2, true);
@@ -58,7 +58,7 @@ namespace Gerenciador
         {
             label2.Text = label2.Tag + Environment.NewLine + Environment.NewLine + "A instalação dos componentes abaixo listados é necessária para o funcionamento de seu certificado digital:";
 
-            String[] list = File.ReadAllLines(folderTmp + @"\drivers" + drivresTipo + @"\lista.txt");
+            String[] list = File.ReadAllLines(folderTmp + @"\drivers" + driversTipo + @"\lista.txt");
             string[] title = list[0].Split(';');
             string[] link = list[1].Split(';');
 
@@ -72,7 +72,7 @@ namespace Gerenciador
             if (title.Length >= 1)
             {
                 lnk01.Text = "01. " + title[0].ToString();
-                lnk01.Links.Add(0, lnk01.Text.Length, folderTmp + @"\drivers" + drivresTipo + @"\" + link[0].ToString());
+                lnk01.Links.Add(0, lnk01.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[0].ToString());
                 lnk01.Visible = true;
 
                 LinkLabel oLnk01 = lnk01;
@@ -91,7 +91,7 @@ namespace Gerenciador
             if (title.Length >= 2)
             {
                 lnk02.Text = "02. " + title[1].ToString();
-                lnk02.Links.Add(0, lnk02.Text.Length, folderTmp + @"\drivers" + drivresTipo + @"\" + link[1].ToString());
+                lnk02.Links.Add(0, lnk02.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[1].ToString());
                 lnk02.Visible = true;
 
                 LinkLabel oLnk02 = lnk02;
@@ -107,7 +107,7 @@ namespace Gerenciador
             if (title.Length >= 3)
             {
                 lnk03.Text = "03. " + title[2].ToString();
-                lnk03.Links.Add(0, lnk03.Text.Length, folderTmp + @"\drivers" + drivresTipo + @"\" + link[2].ToString());
+                lnk03.Links.Add(0, lnk03.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[2].ToString());
                 lnk03.Visible = true;
 
                 LinkLabel oLnk03 = lnk03;
@@ -123,7 +123,7 @@ namespace Gerenciador
             if (title.Length >= 4)
             {
                 lnk04.Text = "04. " + title[3].ToString();
-                lnk04.Links.Add(0, lnk04.Text.Length, folderTmp + @"\drivers" + drivresTipo + @"\" + link[3].ToString());
+                lnk04.Links.Add(0, lnk04.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[3].ToString());
                 lnk04.Visible = true;
 
                 LinkLabel oLnk04 = lnk04;
@@ -139,7 +139,7 @@ namespace Gerenciador
             if (title.Length >= 5)
             {
                 lnk05.Text = "05. " + title[4].ToString();
-                lnk05.Links.Add(0, lnk05.Text.Length, folderTmp + @"\drivers" + drivresTipo + @"\" + link[4].ToString());
+                lnk05.Links.Add(0, lnk05.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[4].ToString());
                 lnk05.Visible = true;
 
                 LinkLabel oLnk05 = lnk05;
@@ -174,11 +174,11 @@ namespace Gerenciador
             try
             {
                 string url = @"http://downloads.example/instaladores/driversW64.v2.zip";
-                drivresTipo = "64";
+                driversTipo = "64";
                 if (!bol64bit)
                 {
                     url = @"http://downloads.example/instaladores/driversW32.v2.zip";
-                    drivresTipo = "32";
+                    driversTipo = "32";
                 }
                 
                 folderTmp = Path.GetTempPath() + "Ixveria";
@@ -523,7 +523,7 @@ namespace Gerenciador
                             ativouPje = true;
                             if (MessageBox.Show("Você é advogado(a) e deseja instalar o PJE-Office?", "Instalar PJE-Office", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                string local2 = folderTmp + @"\drivers" + drivresTipo + @"\PJeOffice.exe";
+                                string local2 = folderTmp + @"\drivers" + driversTipo + @"\PJeOffice.exe";
                                 pAtivo = System.Diagnostics.Process.Start(local2);
                                 ultimoProcesso = pAtivo.ProcessName;
                                 timer1.Enabled = true;
