@@ -75,17 +75,15 @@ namespace Gerenciador
                 lnk01.Links.Add(0, lnk01.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[0].ToString());
                 lnk01.Visible = true;
 
-                LinkLabel oLnk01 = lnk01;
-                Button oBtn01 = btnLnk01;
-                oBtn01.Size = button2.Size;
-                oBtn01.Location = button2.Location;
-                oBtn01.Text = "Instalar componente 01 >>";
-                oBtn01.Tag = oLnk01.Links[0].LinkData;
-                oBtn01.Visible = true;
+                btnLnk01.Size = button2.Size;
+                btnLnk01.Location = button2.Location;
+                btnLnk01.Text = "Instalar componente 01 >>";
+                btnLnk01.Tag = lnk01.Links[0].LinkData;
+                btnLnk01.Visible = true;
                 lblMsg.Font = new Font(lblMsg.Font, FontStyle.Bold);
-                lblMsg.Text = string.Format("Para iniciar a instalação, clique no botão {0}.{1}Acompanhe o processamento na nova janela que será aberta",oBtn01.Text,Environment.NewLine);
+                lblMsg.Text = string.Format("Para iniciar a instalação, clique no botão {0}.{1}Acompanhe o processamento na nova janela que será aberta",btnLnk01.Text,Environment.NewLine);
                 ultimoInstalador = title[0].ToString();
-                ultimoProcesso = oBtn01.Tag.ToString();
+                ultimoProcesso = btnLnk01.Tag.ToString();
                 this.AcceptButton = btnLnk01;//botão default é o da caixa
             }
             if (title.Length >= 2)
@@ -94,15 +92,13 @@ namespace Gerenciador
                 lnk02.Links.Add(0, lnk02.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[1].ToString());
                 lnk02.Visible = true;
 
-                LinkLabel oLnk02 = lnk02;
-                Button oBtn02 = btnLnk02;
-                oBtn02.Size = button2.Size;
-                oBtn02.Location = button2.Location;
-                oBtn02.Text = "Instalar componente 02 >>";
-                oBtn02.Tag = oLnk02.Links[0].LinkData;
+                btnLnk02.Size = button2.Size;
+                btnLnk02.Location = button2.Location;
+                btnLnk02.Text = "Instalar componente 02 >>";
+                btnLnk02.Tag = lnk02.Links[0].LinkData;
 
                 ultimoInstalador = title[1].ToString();
-                ultimoProcesso = oBtn02.Tag.ToString();
+                ultimoProcesso = btnLnk02.Tag.ToString();
             }
             if (title.Length >= 3)
             {
@@ -110,15 +106,13 @@ namespace Gerenciador
                 lnk03.Links.Add(0, lnk03.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[2].ToString());
                 lnk03.Visible = true;
 
-                LinkLabel oLnk03 = lnk03;
-                Button oBtn03 = btnLnk03;
-                oBtn03.Size = button2.Size;
-                oBtn03.Location = button2.Location;
-                oBtn03.Text = "Instalar componente 03 >>";
-                oBtn03.Tag = oLnk03.Links[0].LinkData;
+                btnLnk03.Size = button2.Size;
+                btnLnk03.Location = button2.Location;
+                btnLnk03.Text = "Instalar componente 03 >>";
+                btnLnk03.Tag = lnk03.Links[0].LinkData;
 
                 ultimoInstalador = title[2].ToString();
-                ultimoProcesso = oBtn03.Tag.ToString();
+                ultimoProcesso = btnLnk03.Tag.ToString();
             }
             if (title.Length >= 4)
             {
@@ -126,15 +120,13 @@ namespace Gerenciador
                 lnk04.Links.Add(0, lnk04.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[3].ToString());
                 lnk04.Visible = true;
 
-                LinkLabel oLnk04 = lnk04;
-                Button oBtn04 = btnLnk04;
-                oBtn04.Size = button2.Size;
-                oBtn04.Location = button2.Location;
-                oBtn04.Text = "Instalar componente 04 >>";
-                oBtn04.Tag = oLnk04.Links[0].LinkData;
+                btnLnk04.Size = button2.Size;
+                btnLnk04.Location = button2.Location;
+                btnLnk04.Text = "Instalar componente 04 >>";
+                btnLnk04.Tag = lnk04.Links[0].LinkData;
 
                 ultimoInstalador = title[3].ToString();
-                ultimoProcesso = oBtn04.Tag.ToString();
+                ultimoProcesso = btnLnk04.Tag.ToString();
             }
             if (title.Length >= 5)
             {
@@ -142,15 +134,13 @@ namespace Gerenciador
                 lnk05.Links.Add(0, lnk05.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[4].ToString());
                 lnk05.Visible = true;
 
-                LinkLabel oLnk05 = lnk05;
-                Button oBtn05 = btnLnk05;
-                oBtn05.Size = button2.Size;
-                oBtn05.Location = button2.Location;
-                oBtn05.Text = "Instalar componente 05 >>";
-                oBtn05.Tag = oLnk05.Links[0].LinkData;
+                btnLnk05.Size = button2.Size;
+                btnLnk05.Location = button2.Location;
+                btnLnk05.Text = "Instalar componente 05 >>";
+                btnLnk05.Tag = lnk05.Links[0].LinkData;
 
                 ultimoInstalador = title[4].ToString();
-                ultimoProcesso = oBtn05.Tag.ToString();
+                ultimoProcesso = btnLnk05.Tag.ToString();
             }
 
             Cursor.Current = Cursors.Default;
