@@ -71,8 +71,8 @@ namespace Gerenciador
 
             if (title.Length >= 1)
             {
-                lnk01.Text = "01. " + title[0].ToString();
-                lnk01.Links.Add(0, lnk01.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[0].ToString());
+                lnk01.Text = "01. " + title[0];
+                lnk01.Links.Add(0, lnk01.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[0]);
                 lnk01.Visible = true;
 
                 btnLnk01.Size = button2.Size;
@@ -82,14 +82,14 @@ namespace Gerenciador
                 btnLnk01.Visible = true;
                 lblMsg.Font = new Font(lblMsg.Font, FontStyle.Bold);
                 lblMsg.Text = string.Format("Para iniciar a instalação, clique no botão {0}.{1}Acompanhe o processamento na nova janela que será aberta",btnLnk01.Text,Environment.NewLine);
-                ultimoInstalador = title[0].ToString();
+                ultimoInstalador = title[0];
                 ultimoProcesso = btnLnk01.Tag.ToString();
                 this.AcceptButton = btnLnk01;//botão default é o da caixa
             }
             if (title.Length >= 2)
             {
-                lnk02.Text = "02. " + title[1].ToString();
-                lnk02.Links.Add(0, lnk02.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[1].ToString());
+                lnk02.Text = "02. " + title[1];
+                lnk02.Links.Add(0, lnk02.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[1]);
                 lnk02.Visible = true;
 
                 btnLnk02.Size = button2.Size;
@@ -97,13 +97,13 @@ namespace Gerenciador
                 btnLnk02.Text = "Instalar componente 02 >>";
                 btnLnk02.Tag = lnk02.Links[0].LinkData;
 
-                ultimoInstalador = title[1].ToString();
+                ultimoInstalador = title[1];
                 ultimoProcesso = btnLnk02.Tag.ToString();
             }
             if (title.Length >= 3)
             {
-                lnk03.Text = "03. " + title[2].ToString();
-                lnk03.Links.Add(0, lnk03.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[2].ToString());
+                lnk03.Text = "03. " + title[2];
+                lnk03.Links.Add(0, lnk03.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[2]);
                 lnk03.Visible = true;
 
                 btnLnk03.Size = button2.Size;
@@ -111,13 +111,13 @@ namespace Gerenciador
                 btnLnk03.Text = "Instalar componente 03 >>";
                 btnLnk03.Tag = lnk03.Links[0].LinkData;
 
-                ultimoInstalador = title[2].ToString();
+                ultimoInstalador = title[2];
                 ultimoProcesso = btnLnk03.Tag.ToString();
             }
             if (title.Length >= 4)
             {
-                lnk04.Text = "04. " + title[3].ToString();
-                lnk04.Links.Add(0, lnk04.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[3].ToString());
+                lnk04.Text = "04. " + title[3];
+                lnk04.Links.Add(0, lnk04.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[3]);
                 lnk04.Visible = true;
 
                 btnLnk04.Size = button2.Size;
@@ -125,13 +125,13 @@ namespace Gerenciador
                 btnLnk04.Text = "Instalar componente 04 >>";
                 btnLnk04.Tag = lnk04.Links[0].LinkData;
 
-                ultimoInstalador = title[3].ToString();
+                ultimoInstalador = title[3];
                 ultimoProcesso = btnLnk04.Tag.ToString();
             }
             if (title.Length >= 5)
             {
-                lnk05.Text = "05. " + title[4].ToString();
-                lnk05.Links.Add(0, lnk05.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[4].ToString());
+                lnk05.Text = "05. " + title[4];
+                lnk05.Links.Add(0, lnk05.Text.Length, folderTmp + @"\drivers" + driversTipo + @"\" + link[4]);
                 lnk05.Visible = true;
 
                 btnLnk05.Size = button2.Size;
@@ -139,7 +139,7 @@ namespace Gerenciador
                 btnLnk05.Text = "Instalar componente 05 >>";
                 btnLnk05.Tag = lnk05.Links[0].LinkData;
 
-                ultimoInstalador = title[4].ToString();
+                ultimoInstalador = title[4];
                 ultimoProcesso = btnLnk05.Tag.ToString();
             }
 
