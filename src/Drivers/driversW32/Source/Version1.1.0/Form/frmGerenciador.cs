@@ -177,8 +177,7 @@ namespace Gerenciador
                     Directory.CreateDirectory(folderTmp);
                 }
 
-                DialogResult confirm = DialogResult.None;
-                confirm = DialogResult.Yes; 
+                DialogResult confirm = DialogResult.Yes;
                 if (File.Exists(folderTmp + @"\drivers.zip"))
                 {
                     confirm = MessageBox.Show("Os componentes necessários para a instalação de seu certificado digital já foram baixados. Você deseja baixa-los novamente?", "Componentes já baixados", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2);
