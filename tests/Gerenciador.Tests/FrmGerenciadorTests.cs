@@ -205,9 +205,9 @@ namespace Gerenciador.Tests
             {
                 var link = (LinkLabel)Controle("lnk0" + i);
                 clicar.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Esperar(() => Instalados().Length == i);
             }
-            Esperar(() => Instalados().Length == instaladores.Length);
-            Assert.Equal(instaladores.OrderBy(n => n), Instalados().OrderBy(n => n));
+            Assert.Equal(instaladores, Instalados());
         }
 
         [Fact]
